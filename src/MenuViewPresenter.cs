@@ -1,0 +1,79 @@
+using UnityEngine.SceneManagement;
+
+public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter, MenuView>
+{
+    
+   
+    /// <summary>
+    /// The state is set to HOME before the first ShowPanel call.
+    /// </summary>
+    protected override void InitPanel()
+    {
+        base.InitPanel();
+        GameMgr.Instance.GameState = GameState.HOME;
+        ShowPanel();
+    }
+
+    /// <summary>
+    /// Without menuBack, the car selection panel opens instead of this menu. GameStart runs on both
+    /// paths.
+    /// </summary>
+    public override void ShowPanel()
+    {
+        if (!GameMgr.Instance.menuBack)
+        {
+            ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+        }
+        else
+        {
+            base.ShowPanel();
+        }
+
+        GameManager.GameStart();
+    }
+
+    protected override void Execute(ViewEvent ve, object o)
+    {
+        switch (ve)
+        {
+            case ViewEvent.Exit:
+                GameManager.ExitGame();
+                ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanel();
+                break;
+            case ViewEvent.MoreGame:
+                ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanelAndMore();
+                break;
+            case ViewEvent.Next:
+                Ads.ads.showAdMobInterstitialOnly();
+                ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+                break;
+            case ViewEvent.Rate:
+                GameManager.RateGame();
+                break;
+            case ViewEvent.Share:
+                GameManager.ShareOther();
+                break;
+            case ViewEvent.Rank:
+                GameManager.ShowLeaderboardsRequested(PlayerManager.Instance.MapLevel, 1);
+                break;
+            case ViewEvent.Level:
+                GameManager.ShowAchievementsRequested(PlayerManager.Instance.MapLevel);
+                break;
+            case ViewEvent.Set:
+                ViewPresenterMono<SetViewPresenter, SetView>.Instance.ShowSeting();
+                break;
+            case ViewEvent.FreeCoins:
+                GameMgr.Instance.isGetCoins = true;
+                GameManager.GetFreeCoint();
+                break;
+            case ViewEvent.Game1:
+                GameManager.OpenDownload("com.moto.racing.soldalio");
+                break;
+            case ViewEvent.Game2:
+                GameManager.OpenDownload("com.real.moto.racer.soldalio");
+                break;
+        }
+        // The click plays after every event, including ones no case handles.
+        SoundManager.Instance.PlayAudio(MusicName.click);
+    }
+}
