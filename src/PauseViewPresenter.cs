@@ -21,6 +21,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
                 if (sId == 0)
                 {
                     GameManager.ExitMenu();
+                    GameMgr.Instance.menuBack = true;
                     Load0();
                 }
                 else
