@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// On each car prefab.
+/// </summary>
+public class PlayShare : MonoBehaviour
+{
+}
