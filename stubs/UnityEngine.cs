@@ -57,7 +57,7 @@ namespace UnityEngine
         bool awoken;
         public GameObject gameObject;
         public Transform transform => gameObject.GetComponent<Transform>();
-        public override string name { get => gameObject.name; set => gameObject.name = value; }
+        public override string name => gameObject.name;
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
 
