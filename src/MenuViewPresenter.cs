@@ -22,7 +22,7 @@ public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter, MenuView>
     {
         if (!GameMgr.Instance.menuBack)
         {
-            ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+            CarsViewPresenter.Instance.ShowPanel();
         }
         else
         {
@@ -38,14 +38,14 @@ public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter, MenuView>
         {
             case ViewEvent.Exit:
                 GameManager.ExitGame();
-                ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanel();
+                ShareViewPresenter.Instance.ShowPanel();
                 break;
             case ViewEvent.MoreGame:
-                ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanelAndMore();
+                ShareViewPresenter.Instance.ShowPanelAndMore();
                 break;
             case ViewEvent.Next:
                 Ads.ads.showAdMobInterstitialOnly();
-                ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+                CarsViewPresenter.Instance.ShowPanel();
                 break;
             case ViewEvent.Rate:
                 GameManager.RateGame();
@@ -60,7 +60,7 @@ public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter, MenuView>
                 GameManager.ShowAchievementsRequested(PlayerManager.Instance.MapLevel);
                 break;
             case ViewEvent.Set:
-                ViewPresenterMono<SetViewPresenter, SetView>.Instance.ShowSeting();
+                SetViewPresenter.Instance.ShowSeting();
                 break;
             case ViewEvent.FreeCoins:
                 GameMgr.Instance.isGetCoins = true;

@@ -101,7 +101,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
     {
         
         HidePanel();
-        ViewPresenterMono<GameViewPresenter, GameView>.Instance.ShowPanel();
+        GameViewPresenter.Instance.ShowPanel();
         GameMgr.Instance.GamePause(true);
     }
 
