@@ -48,15 +48,14 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
                 SetManager.Instance.SetUseMirrors(SetManager.Instance.UseMirrors);
                 break;
             case ViewEvent.CameraChange:
-                int camIndex1 = (int) o;
-                SetManager.Instance.CameraType = camIndex1;
-                SetDefCamera(camIndex1);
+                int cameraIndex = (int) o;
+                SetManager.Instance.CameraType = cameraIndex;
+                SetDefCamera(cameraIndex);
                 break;
             case ViewEvent.ControlChange:
-                int camIndex2 = (int) o;
                 // SetDefController reads ControlType back from SetManager, so it must be stored
                 // before that call.
-                SetManager.Instance.ControlType = camIndex2;
+                SetManager.Instance.ControlType = (int) o;
                 SetDefController();
                 break;
             case ViewEvent.Game1:
@@ -135,8 +134,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
     /// </summary>
     public void SetDefController()
     {
-        int controlType = SetManager.Instance.ControlType;
-        switch (controlType)
+        switch (SetManager.Instance.ControlType)
         {
             case 0:
                 SetTiltController();
